@@ -49,6 +49,14 @@ namespace ValObject
         }
 
         /// <summary>
+        /// Built from the same two fields as Equals, so equal values hash alike.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return HashCode.Combine(Value, CurrencyType);
+        }
+
+        /// <summary>
         /// Compares the same two fields as Equals. Both operands must be non-null, or a
         /// NullReferenceException is thrown.
         /// </summary>

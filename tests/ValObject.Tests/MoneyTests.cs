@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
@@ -35,6 +36,7 @@ namespace ValObject.Tests
             Assert.True(coin.Equals(paper));
             Assert.True(coin == paper);
             Assert.False(coin != paper);
+            Assert.Single(new HashSet<Money> { coin, paper });
 
             foreach (Money other in new[] { new Money("dollar", 2, "coin"), new Money("euro", 1, "coin") })
             {
